@@ -1,0 +1,1 @@
+ad-vg-http://ads.example/click.php?id=1-vg-http://ads.example/banner.png
