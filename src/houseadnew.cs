@@ -45,6 +45,7 @@ public class houseadnew : MonoBehaviour {
 
 		print ("click");
 		
+		if (loadedinfo)
 		StartCoroutine(makeclick());
 	}
 	
@@ -58,6 +59,7 @@ public class houseadnew : MonoBehaviour {
 
 
 		var arr = www.text.Split(new string[] { "-vg-" }, StringSplitOptions.None);
+		if (arr.Length < 3) yield break;
 		bannerurl = arr[1].ToString();
 		
 				www = new WWW(arr[2].ToString()) ;
