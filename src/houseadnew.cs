@@ -30,7 +30,7 @@ public class houseadnew : MonoBehaviour {
 	
 
 	void Start(){
-		transform.parent.transform.parent.transform.parent.transform.parent.name = "housead";
+		transform.parent.parent.parent.parent.name = "housead";
 
 		StartCoroutine(loadbanner());
 

@@ -45,7 +45,6 @@ namespace UnityEngine {
 	public class Transform {
 		public GameObject gameObject;
 		public Transform parent;
-		public Transform transform => this;
 		public string name { get => gameObject.name; set => gameObject.name = value; }
 	}
 
