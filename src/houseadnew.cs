@@ -60,9 +60,9 @@ public class houseadnew : MonoBehaviour {
 
 		var arr = www.text.Split(new string[] { "-vg-" }, StringSplitOptions.None);
 		if (arr.Length < 3) yield break;
-		bannerurl = arr[1].ToString();
+		bannerurl = arr[1];
 		
-				www = new WWW(arr[2].ToString()) ;
+				www = new WWW(arr[2]) ;
 				bannerimg = new Texture2D(300,250,TextureFormat.RGB24,false);
 				
 				yield return www ;
